@@ -7,7 +7,7 @@ namespace DatFileManager
 {
     public enum WayType
     {
-        None, air, track, electrified_track, water, tram_track, road, monorail_track
+        None, air, track, electrified_track, water, tram_track, road, monorail_track, narrowgauge_track
     }
 
 

@@ -32,29 +32,30 @@ namespace MassDatEditor
         #endregion
 
         /// <summary>
-        /// Picks the formula by way type. Narrow gauge and track share the train formula, canal
-        /// uses the ship formula, and any other way type yields RC = 0 and Cost = 0.
+        /// Picks the formula by way type. Narrow gauge, track and electrified track share the train
+        /// formula, water uses the ship formula, and any other way type yields RC = 0 and Cost = 0.
         /// </summary>
         public static void Balance(DatFile dat, out double RC, out double Cost)
         {
             switch (dat.Way)
             {
-                case WayType.Road:
+                case WayType.road:
                     CalculateRoad(dat, out RC, out Cost);
                     break;
-                case WayType.Tram:
+                case WayType.tram_track:
                     CalculateTram(dat, out RC, out Cost);
                     break;
-                case WayType.Aircraft:
+                case WayType.air:
                     CalculateAirplane(dat, out RC, out Cost);
                     break;
-                case WayType.Canal:
+                case WayType.water:
                     CalculateShip(dat, out RC, out Cost);
                     break;
-                case WayType.NarrowGauge:
+                case WayType.narrowgauge_track:
                     CalculateTrain(dat, out RC, out Cost);
                     break;
-                case WayType.Track:
+                case WayType.track:
+                case WayType.electrified_track:
                     CalculateTrain(dat, out RC, out Cost);
                     break;
                 default:

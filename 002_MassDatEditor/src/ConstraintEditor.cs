@@ -102,7 +102,7 @@ namespace MassDatEditor
                 case 1: // Trucks
                     foreach (var f in this.VehicleList.Values)
                     {
-                        if (f.Way == WayType.Train && f.Power > 0 && f.Payload == 0)
+                        if (f.Way == WayType.road && f.Power > 0 && f.Payload == 0)
                         {
                             var item = new DatItem();
                             item.Name = f.Name;
@@ -115,7 +115,7 @@ namespace MassDatEditor
                 case 2: // Locomotives
                     foreach (var f in this.VehicleList.Values)
                     {
-                        if (f.Way == WayType.Road && f.Power > 0 && f.Payload == 0)
+                        if ((f.Way == WayType.track || f.Way == WayType.electrified_track) && f.Power > 0 && f.Payload == 0)
                         {
                             var item = new DatItem();
                             item.Name = f.Name;
