@@ -222,15 +222,13 @@ namespace MassDatEditor
             {
                 var item = (DatItem)e;
 
-                // The indexer throws if the selected Id is not a key in VehicleList.
-                var v = this.VehicleList[item.Id];
+                // The "none" row (Id 0) is no vehicle, so it adds its own name.
+                DatFile v;
+                var name = this.VehicleList.TryGetValue(item.Id, out v) ? v.Name : item.Name;
 
-                if (v != null)
+                if (!ExistsConstraint(name, destination))
                 {
-                    if (!ExistsConstraint(v.Name, destination))
-                    {
-                        destination.Items.Add("constraint[" + kind + "][" + destination.Items.Count.ToString() + "]=" + v.Name);
-                    }
+                    destination.Items.Add("constraint[" + kind + "][" + destination.Items.Count.ToString() + "]=" + name);
                 }
             }
         }
