@@ -1,3 +1,4 @@
+using System.Linq;
 using DatFileManager;
 using Xunit;
 
@@ -30,6 +31,49 @@ namespace MassDatEditor.Tests
 
                 Assert.Equal(rc, RC);
                 Assert.Equal(cost, Cost, 6);
+            }
+        }
+
+        private static double[] Balance(Dats dats, params string[] lines)
+        {
+            double RC, Cost;
+            Balancing.Balance(new DatFile(dats.Write("v.dat", lines)), out RC, out Cost);
+            return new[] { RC, Cost };
+        }
+
+        /// <summary>
+        /// Effective power below the weight leaves no top speed in the formula; the vehicle still
+        /// gets numbers.
+        /// </summary>
+        [Theory]
+        [InlineData("road")]
+        [InlineData("track")]
+        public void VehicleTooWeakForItsWeightStillGetsNumbers(string way)
+        {
+            using (var dats = new Dats())
+            {
+                var balance = Balance(dats, "waytype=" + way, "freight=Passagiere", "engine_type=electric", "power=20", "speed=100",
+                    "payload=40", "weight=30", "intro_year=1990");
+
+                Assert.DoesNotContain(balance, double.IsNaN);
+            }
+        }
+
+        [Theory]
+        [InlineData("track")]
+        [InlineData("tram_track")]
+        [InlineData("water")]
+        public void DieselEngineIsBalancedAsPowered(string way)
+        {
+            using (var dats = new Dats())
+            {
+                var vehicle = new[] { "waytype=" + way, "freight=Passagiere", "power=600", "speed=100", "payload=40", "weight=30", "intro_year=1990" };
+                var diesel = Balance(dats, vehicle.Concat(new[] { "engine_type=diesel" }).ToArray());
+                var dieselElectric = Balance(dats, vehicle.Concat(new[] { "engine_type=dieselelectric" }).ToArray());
+                var noEngine = Balance(dats, vehicle);
+
+                Assert.Equal(dieselElectric, diesel);
+                Assert.NotEqual(noEngine, diesel);
             }
         }
     }

@@ -288,10 +288,9 @@ namespace MassDatEditor
             double actual_maxspeed = dat.Speed;
             if (dat.Power > 0)
             {
-                // Equals 50 * sqrt(P*G/100/W - 1). When the effective power is below Weight the
-                // root gives NaN, and Math.Min passes NaN on into RC and Cost. Example: P*G/100 =
-                // 2 * W gives 50.
-                actual_maxspeed = Math.Sqrt(dat.Power * dat.Gear / 100 * 2500 / dat.Weight - 2500);
+                // Equals 50 * sqrt(P*G/100/W - 1), but never below 1: a vehicle whose effective
+                // power does not exceed its Weight only crawls. Example: P*G/100 = 2 * W gives 50.
+                actual_maxspeed = Math.Sqrt(Math.Max(1, dat.Power * dat.Gear / 100 * 2500 / dat.Weight - 2500));
                 actual_maxspeed = Math.Min(dat.Speed, actual_maxspeed);
             }
             // distance_ratio is multiplied in here and divided out again in RC. So RC depends only
@@ -348,6 +347,11 @@ namespace MassDatEditor
                 case EngineType.unknown:
                     engineMalus = 0.99;
                     powerMalus = 0.8;
+                    break;
+                case EngineType.Diesel:
+                case EngineType.DieselElectric:
+                    engineMalus = 1.04;
+                    powerMalus = 0.5;
                     break;
                 default:
                     engineMalus = 0.23;
@@ -479,6 +483,7 @@ namespace MassDatEditor
                 case EngineType.Turborcharged: power_modifier = 0.86; power_malus = 1.2; break;
                 case EngineType.Steam: power_modifier = 0.81; power_malus = 1.3; break;
                 case EngineType.unknown: power_modifier = 0.99; power_malus = 0.8; break;
+                case EngineType.Diesel:
                 case EngineType.DieselElectric: power_modifier = 1.04; power_malus = 0.5; break;
                 default: power_modifier = 0.23; power_malus = 0.25; break;
             }
@@ -502,7 +507,7 @@ namespace MassDatEditor
 
             if (dat.Power > 0)
             {
-                actual_maxspeed = Math.Sqrt(dat.Power * dat.Gear / 100 * 2500 / dat.Weight - 2500);
+                actual_maxspeed = Math.Sqrt(Math.Max(1, dat.Power * dat.Gear / 100 * 2500 / dat.Weight - 2500));
                 actual_maxspeed = Math.Min(dat.Speed, actual_maxspeed);
                 // accel
                 double nominator = dat.Weight * 1000 * Math.Pow(dat.Speed / 3.6, 2) / 9.8;
@@ -596,6 +601,8 @@ namespace MassDatEditor
                 case EngineType.Turborcharged: power_modifier = 0.86; powerMalus = 1.2; break;
                 case EngineType.Steam: power_modifier = 0.81; powerMalus = 1.3; break;
                 case EngineType.unknown: power_modifier = 0.99; powerMalus = 0.8; break;
+                case EngineType.Diesel:
+                case EngineType.DieselElectric: power_modifier = 1.04; powerMalus = 0.5; break;
                 default: power_modifier = 0.23; powerMalus = 0.25; break;
             }
 
