@@ -58,7 +58,7 @@ namespace MassDatEditor.Tests
         {
             using (var dats = new Dats())
             {
-                var file = dats.Write("old.dat", "name=Bus", "EmptyImage[0]=old.0.0", "FreightImage[0][2]=old.1.2", "speed=80");
+                var file = dats.Write("old.dat", "name=Bus", "EmptyImage[0]=old.0.0", "FreightImage[0][2]=old.1.2", "FreightImage[1][2]=plain", "speed=80");
                 File.WriteAllText(Path.ChangeExtension(file, ".png"), "picture");
                 var tool = new FileNamingTool();
                 tool.ReadImages(file);
@@ -67,12 +67,38 @@ namespace MassDatEditor.Tests
                 tool.FileName = Path.Combine(dats.Folder, "new.dat");
                 tool.EmptyImage = "new";
                 tool.FreightImage0 = "newfull";
+                tool.FreightImage1 = "newplain";
                 tool.WriteImages();
 
                 Assert.False(File.Exists(file));
                 Assert.Equal("picture", File.ReadAllText(Path.Combine(dats.Folder, "new.png")));
-                Assert.Equal(new[] { "name=Bus", "EmptyImage[0]=new.0.0", "FreightImage[0][2]=newfull.1.2", "speed=80" },
+                Assert.Equal(new[] { "name=Bus", "EmptyImage[0]=new.0.0", "FreightImage[0][2]=newfull.1.2", "FreightImage[1][2]=newplain", "speed=80" },
                     File.ReadAllLines(tool.FileName));
+            }
+        }
+
+        [Fact]
+        public void WritesThatCannotBeDoneAreReported()
+        {
+            using (var dats = new Dats())
+            {
+                var lines = new[] { "name=Bus", "EmptyImage[0]=old.0.0" };
+                var file = dats.Write("old.dat", lines);
+                var dat = new DatFile(file);
+                var tool = new FileNamingTool();
+                tool.ReadImages(file);
+                tool.FileName = Path.Combine(dats.Folder, "missing", "new.dat");
+                tool.EmptyImage = "new";
+
+                Assert.Throws<DirectoryNotFoundException>(() => tool.WriteImages());
+                Assert.Equal(lines, File.ReadAllLines(file));
+
+                tool.FileName = file;
+                using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    Assert.Throws<IOException>(() => tool.WriteImages());
+                    Assert.Throws<IOException>(() => dat.Save(lines));
+                }
             }
         }
     }

@@ -98,7 +98,8 @@ namespace DatFileManager
 
         public void Save(string[] lines)
         {
-            FileManager.LineArrayToFile(lines, FileName);
+            if (!FileManager.LineArrayToFile(lines, FileName))
+                throw new IOException("Cannot write " + FileName);
         }
     }
 }

@@ -131,9 +131,9 @@ namespace DatFileManager
         /// </summary>
         public void ReadImages(string fileName)
         {
-            // FileToLineArray returns null when the file cannot be read, so the loop below then
-            // throws.
             string[] lineArray = FileManager.FileToLineArray(fileName);
+            if (lineArray == null)
+                throw new IOException("Cannot read " + fileName);
             OriginalFileName = fileName;
             FileName = fileName;
             foreach (string line in lineArray)
@@ -196,19 +196,21 @@ namespace DatFileManager
             // the new location.
             if (OriginalFileName != FileName)
             {
-                // If the target folder does not exist the move is skipped, yet the read below
-                // still uses FileName, which then does not exist.
+                // A target folder that does not exist is reported, and nothing is moved or written.
                 if (Directory.Exists(Path.GetDirectoryName(FileName)))
                 {
                     File.Move(OriginalFileName, FileName);
                     // And the PNG
-                    string originalPNG = OriginalFileName.Replace(".dat", ".png");
-                    string newPNG = FileName.Replace(".dat", ".png");
+                    string originalPNG = Path.ChangeExtension(OriginalFileName, ".png");
+                    string newPNG = Path.ChangeExtension(FileName, ".png");
                     // The image file is optional; a definition is moved even when no matching .png
                     // exists.
                     if (File.Exists(originalPNG))
                         File.Move(originalPNG, newPNG);
+                    OriginalFileName = FileName;
                 }
+                else
+                    throw new DirectoryNotFoundException("No folder for " + FileName);
             }
             // Open the file and write the new lines
             string[] lineArray = FileManager.FileToLineArray(FileName);
@@ -225,68 +227,66 @@ namespace DatFileManager
                         // The key text is written back untrimmed, so its original spacing and case
                         // survive.
                         newLine = parameterName + "=" + EmptyImage;
-                        // The extension is taken from the old value after its first '.', so
-                        // "empty.0.0" keeps ".0.0"; a value with no '.' makes index 1 throw,
-                        // aborting the whole write.
-                        string ext = splitLine[1].Split(new char[] { '.' }, 2)[1];
-                        newLine += "." + ext;
+                        // The extension is the old value from its first '.', so "empty.0.0"
+                        // keeps ".0.0"; a value with no '.' has none.
+                        string[] ext = splitLine[1].Split(new char[] { '.' }, 2);
+                        newLine += ext.Length == 2 ? "." + ext[1] : "";
                     }
                     else if (parameterName.Trim().ToUpper().StartsWith("FREIGHTIMAGE[0]"))
                     {
                         newLine = parameterName + "=" + FreightImage0;
-                        string ext = splitLine[1].Split(new char[] { '.' }, 2)[1];
-                        newLine += "." + ext;
+                        string[] ext = splitLine[1].Split(new char[] { '.' }, 2);
+                        newLine += ext.Length == 2 ? "." + ext[1] : "";
                     }
                     else if (parameterName.Trim().ToUpper().StartsWith("FREIGHTIMAGE[1]"))
                     {
                         newLine = parameterName + "=" + FreightImage1;
-                        string ext = splitLine[1].Split(new char[] { '.' }, 2)[1];
-                        newLine += "." + ext;
+                        string[] ext = splitLine[1].Split(new char[] { '.' }, 2);
+                        newLine += ext.Length == 2 ? "." + ext[1] : "";
                     }
                     else if (parameterName.Trim().ToUpper().StartsWith("FREIGHTIMAGE[2]"))
                     {
                         newLine = parameterName + "=" + FreightImage2;
-                        string ext = splitLine[1].Split(new char[] { '.' }, 2)[1];
-                        newLine += "." + ext;
+                        string[] ext = splitLine[1].Split(new char[] { '.' }, 2);
+                        newLine += ext.Length == 2 ? "." + ext[1] : "";
                     }
                     else if (parameterName.Trim().ToUpper().StartsWith("FREIGHTIMAGE[3]"))
                     {
                         newLine = parameterName + "=" + FreightImage3;
-                        string ext = splitLine[1].Split(new char[] { '.' }, 2)[1];
-                        newLine += "." + ext;
+                        string[] ext = splitLine[1].Split(new char[] { '.' }, 2);
+                        newLine += ext.Length == 2 ? "." + ext[1] : "";
                     }
                     else if (parameterName.Trim().ToUpper().StartsWith("FREIGHTIMAGE[4]"))
                     {
                         newLine = parameterName + "=" + FreightImage4;
-                        string ext = splitLine[1].Split(new char[] { '.' }, 2)[1];
-                        newLine += "." + ext;
+                        string[] ext = splitLine[1].Split(new char[] { '.' }, 2);
+                        newLine += ext.Length == 2 ? "." + ext[1] : "";
                     }
                     else if (parameterName.Trim().ToUpper().StartsWith("FREIGHTIMAGE[5]"))
                     {
                         newLine = parameterName + "=" + FreightImage5;
-                        string ext = splitLine[1].Split(new char[] { '.' }, 2)[1];
-                        newLine += "." + ext;
+                        string[] ext = splitLine[1].Split(new char[] { '.' }, 2);
+                        newLine += ext.Length == 2 ? "." + ext[1] : "";
                     }
                     else if (parameterName.Trim().ToUpper().StartsWith("FREIGHTIMAGE[6]"))
                     {
                         newLine = parameterName + "=" + FreightImage6;
-                        string ext = splitLine[1].Split(new char[] { '.' }, 2)[1];
-                        newLine += "." + ext;
+                        string[] ext = splitLine[1].Split(new char[] { '.' }, 2);
+                        newLine += ext.Length == 2 ? "." + ext[1] : "";
                     }
                     else if (parameterName.Trim().ToUpper().StartsWith("FREIGHTIMAGE[7]"))
                     {
                         newLine = parameterName + "=" + FreightImage7;
-                        string ext = splitLine[1].Split(new char[] { '.' }, 2)[1];
-                        newLine += "." + ext;
+                        string[] ext = splitLine[1].Split(new char[] { '.' }, 2);
+                        newLine += ext.Length == 2 ? "." + ext[1] : "";
                     }
                 }
                 // Lines that match no image key are copied unchanged, keeping the rest of the file
                 // intact.
                 newLineArray.Add(newLine);
             }
-            // The result of LineArrayToFile is not checked, so a failed write goes unnoticed by
-            // the caller.
-            FileManager.LineArrayToFile(newLineArray.ToArray(), FileName);
+            if (!FileManager.LineArrayToFile(newLineArray.ToArray(), FileName))
+                throw new IOException("Cannot write " + FileName);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DatFileManager;
@@ -206,7 +207,14 @@ namespace MassDatEditor
 
             lines = list.ToArray();
 
-            Vehicle.Save(lines);
+            try
+            {
+                Vehicle.Save(lines);
+            }
+            catch (IOException ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DatFileManager;
@@ -142,7 +143,18 @@ namespace MassDatEditor
         {
             // Only the images view holds edits, and only a loaded folder can be read again.
             if (this.images != null && this.folder != null)
-                this.SaveImages();
+            {
+                // A file that cannot be moved or written stops the save and is reported; the
+                // grid keeps the edits, so Save can run again.
+                try
+                {
+                    this.SaveImages();
+                }
+                catch (IOException ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
         }
 
         private void buttonExit_Click(object sender, EventArgs e)
