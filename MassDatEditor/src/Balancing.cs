@@ -16,13 +16,13 @@ namespace MassDatEditor
         const double C_SQUARES_PER_SECOND = 0.0113;   //  orginal 1/90 wurde nach test durch simu angepasst
 
         const double C_BITS_PER_MONTH = 19.0; // C_MIN_DIVISOR + C_BASE_WAIT
-        const double C_DAYS_IN_YEAR = 12.0;
-        static double C_DAY_LENGTH = Math.Pow(2.0, C_BITS_PER_MONTH) / 1000.0; // Betreiber können distance_per_tile natürlich umstellen
+        const double C_MONTHS_IN_YEAR = 12.0;
+        static double C_MONTH_LENGTH = Math.Pow(2.0, C_BITS_PER_MONTH) / 1000.0; // Betreiber können distance_per_tile natürlich umstellen
         /// <summary>
         /// Comes to 12 * (2^19 / 1000) * 0.0113 = 12 * 524.288 * 0.0113, which is about 71.09.
         /// Every distance_ratio scales speed by this figure.
         /// </summary>
-        static double C_SQUARES_PER_YEAR = (((((12 * C_DAY_LENGTH) * C_SQUARES_PER_SECOND))));
+        static double C_SQUARES_PER_YEAR = C_MONTHS_IN_YEAR * C_MONTH_LENGTH * C_SQUARES_PER_SECOND;
         const int C_STANDARD_ROAD_CARGO = 20;
         const int C_INCOME_DIVIDER = 3;
         const int C_BASE_YEAR = 1960;
@@ -253,11 +253,6 @@ namespace MassDatEditor
             double engine = 0.0;
             double power_modifier = 0.0;
 
-            // This local shadows the class constant of the same name. Both are 3, so which one
-            // applies changes nothing, but editing only one of them makes road differ from the
-            // other types.
-            double C_INCOME_DIVIDER = 3;                // Income level for consuming goods
-
             switch (dat.Engine)
             {
                 case EngineType.Battery: engine = 1.0; power_modifier = 1.0; break;
@@ -381,7 +376,7 @@ namespace MassDatEditor
                     break;
             }
             // trams covert 0.7 of their speed
-            double distance_ratio = dat.Speed * 0.7 * C_SQUARES_PER_YEAR * 0.85; ;
+            double distance_ratio = dat.Speed * 0.7 * C_SQUARES_PER_YEAR * 0.85;
             double well_margin = 5;
             double velocity = 1 - (dat.IntroYear - C_BASE_YEAR) * C_YEAR_MODIFIER;
             double cap = (dat.Payload == 0) ? 40 : dat.Payload; // best capacity for tram
@@ -391,7 +386,7 @@ namespace MassDatEditor
             double bonus_tram = curves.BonusTram.getValue(dat.IntroYear);
             double RC1 = cap * getCargoAverageRevenue(dat.Freight) * distance_ratio * passenger / C_INCOME_DIVIDER;
             RC1 = RC1 * (1 + (((100 * dat.Speed * 0.7) / bonus_tram) - 100) * getCargoAverageBonus(dat.Freight) / 1000);
-            RC = Math.Round(RC1 * wait_penalty / distance_ratio * engineMalus * 1, 0);
+            RC = Math.Round(RC1 * wait_penalty / distance_ratio * engineMalus, 0);
             // Cost uses RC before the clamp below, so a negative RC raises Cost.
             Cost = Math.Round((well_margin * powerMalus * velocity * (RC1 - (RC * distance_ratio)) / 1000)) * 1000;
             if (RC < 0)
@@ -426,10 +421,9 @@ namespace MassDatEditor
             double well_margin = 8;
 
             // get aircraft payload converted into mass
-            int build_weight = dat.Payload;
             // Gives the loaded mass in tonnes: payload * cargo weight / 1000 + Weight. Example:
             // 100 passengers at 85 give 8.5 + Weight.
-            double goods = (build_weight * getCargoAverageWeigth(dat.Freight) + dat.Weight * 1000) / 1000;
+            double goods = (dat.Payload * getCargoAverageWeigth(dat.Freight) + dat.Weight * 1000) / 1000;
             // get aircraft relative cost in relation to relative speed
             double baseCost = 30000;
             // Base cost steps with speed: above 700 it is 150000, above 650 it is 100000, above
@@ -582,8 +576,8 @@ namespace MassDatEditor
             }
 
             // For trains, velocity also scales RC, not only Cost as in road and tram.
-            RC = Math.Round(((RC1 * wait_penalty / distance_ratio * power_modifier * velocity)), 0);
-            Cost = Math.Round((well_margin * power_malus * velocity * (RC1 - ((RC) * distance_ratio)) / 1000)) * 1000;
+            RC = Math.Round(RC1 * wait_penalty / distance_ratio * power_modifier * velocity, 0);
+            Cost = Math.Round((well_margin * power_malus * velocity * (RC1 - RC * distance_ratio) / 1000)) * 1000;
 
             if (RC < 0)
                 RC = 0;
@@ -620,7 +614,7 @@ namespace MassDatEditor
                 default: passenger = 0.4; break;
             }
             // trams covert 0.7 of their speed
-            double distance_ratio = dat.Speed * 0.7 * C_SQUARES_PER_YEAR * 0.85; ;
+            double distance_ratio = dat.Speed * 0.7 * C_SQUARES_PER_YEAR * 0.85;
             double well_margin = 5;
             double velocity = 1 - (dat.IntroYear - C_BASE_YEAR) * C_YEAR_MODIFIER;
             double cap = (dat.Payload == 0) ? 40 : dat.Payload; // best capacity for tram
@@ -631,7 +625,7 @@ namespace MassDatEditor
             double bonus_tram = curves.BonusTram.getValue(dat.IntroYear);
             double RC1 = cap * getCargoAverageRevenue(dat.Freight) * distance_ratio * passenger / C_INCOME_DIVIDER;
             RC1 = RC1 * (1 + (((100 * dat.Speed * 0.7) / bonus_tram) - 100) * getCargoAverageBonus(dat.Freight) / 1000);
-            RC = Math.Round(RC1 * wait_penalty / distance_ratio * power_modifier * 1, 0);
+            RC = Math.Round(RC1 * wait_penalty / distance_ratio * power_modifier, 0);
             // Cost is computed with RC before the non-negative clamp.
             Cost = Math.Round((well_margin * powerMalus * velocity * (RC1 - (RC * distance_ratio)) / 1000)) * 1000;
             if (RC < 0)
