@@ -24,9 +24,9 @@ namespace MassDatEditor
         private void ConstraintEditor_Load(object sender, EventArgs e)
         {
             // Previous-side constraint lines, keyed by slot number.
-            var c = new SortedList<Int32, string>();
+            var prevConstraints = new SortedList<Int32, string>();
             // Next-side constraint lines, keyed by slot number.
-            var n = new SortedList<Int32, string>();
+            var nextConstraints = new SortedList<Int32, string>();
 
             this.labelVehicleName.Text = Vehicle.Name;
             this.pictureVehicle.Image = Vehicle.Picture;
@@ -49,26 +49,26 @@ namespace MassDatEditor
                         // Keyed by slot number, so entries are shown in slot order whatever their
                         // order in the file. A repeated slot number throws, because SortedList
                         // rejects duplicate keys.
-                        c.Add(id, line);
+                        prevConstraints.Add(id, line);
                     }
                     else if (line.ToLower().Contains("[next]"))
                     {
                         var data = line.Split(new[] { '[', ']', '=' });
                         var id = Int32.Parse(data[3]);
                         var name = data[5];
-                        n.Add(id, line);
+                        nextConstraints.Add(id, line);
                     }
                 }
             }
 
             this.prevList.Items.Clear();
-            foreach (var item in c.Values)
+            foreach (var item in prevConstraints.Values)
             {
                 this.prevList.Items.Add(item);
             }
 
             this.nextList.Items.Clear();
-            foreach (var item in n.Values)
+            foreach (var item in nextConstraints.Values)
             {
                 this.nextList.Items.Add(item);
             }
@@ -168,7 +168,7 @@ namespace MassDatEditor
 
                 if (s.Contains("="))
                 {
-                    if (item.ToString().Split('=')[1] == name)
+                    if (s.Split('=')[1] == name)
                     {
                         return true;
                     }

@@ -34,7 +34,7 @@ namespace MassDatEditor
             if (i1 == i2)
                 return values[i1];
             //implement a linear equation by the two points
-            double m = (double)(values[i2] - values[i1]) / (double)(years[i2] - years[i1]);
+            double m = (double)(values[i2] - values[i1]) / (years[i2] - years[i1]);
             return values[i1] + (year - years[i1]) * m;
         }
 
